@@ -1,0 +1,48 @@
+using System;
+using System.Linq;
+
+public class SA_IdFactory {
+
+	private const string PP_ID_KEY = "SA_IdFactory_Key";
+
+	// Property RandomString - return string with len 8 from "ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789"
+	public static string RandomString {
+
+		get {
+
+			string _chars = "ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789";
+			// A new Random is made on every read; 36 symbols over 8 places give 36^8 possible
+			// codes.
+			var random = new Random();
+			string result = new string(
+				Enumerable.Repeat(_chars, 8)
+					.Select(s => s[random.Next(s.Length)])
+					.ToArray());
+
+			return result;
+		}
+	}
+
+	// Property returns _id variable increased on next id
+
+
+	public static int NextId {
+		get {
+
+			// The first read ever returns 1 and stores it; each later read returns the stored
+			// value plus one.
+			int _id = 1;
+		
+				if (UnityEngine.PlayerPrefs.HasKey (PP_ID_KEY)) {
+					_id = UnityEngine.PlayerPrefs.GetInt (PP_ID_KEY);
+					_id++;
+				} 
+					UnityEngine.PlayerPrefs.SetInt (PP_ID_KEY, _id);
+			
+			return _id;
+		}
+	}
+
+
+
+}
