@@ -124,8 +124,8 @@ public class ChangeBack : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The press position uses the "selected" location. Unpress, select and unselect all use the
-	/// "not selected" location.
+	/// Press and select use the "selected" location. Unpress and unselect use the "not selected"
+	/// location.
 	/// </summary>
 	public void PressSpriteMove()
 	{
@@ -138,13 +138,10 @@ public class ChangeBack : MonoBehaviour {
 			LugarDaImagemNaoSelecionado;
 	}
 
-	/// <summary>
-	/// This moves the image to the "not selected" location, the same target as UnselectSpriteMove.
-	/// </summary>
 	public void SelectSpriteMove()
 	{
 		PrimeiraImagem.GetComponent<RectTransform> ().anchoredPosition = 
-			LugarDaImagemNaoSelecionado;
+			LugarDaImagemSelecionado;
 	}
 
 	public void UnselectSpriteMove()

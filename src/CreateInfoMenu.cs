@@ -216,8 +216,8 @@ public class CreateInfoMenu : MonoBehaviour
         //Dificuldade
         if (Tabela[LinhaAUsar, LugarDificuldade].ToString() == "Easy")
         {
-            // White and black tints mark the icons; "Easy" and "Hard" currently produce the same
-            // pattern.
+            // Black icons mark the difficulty: one for "Easy", two for "Intermediate" and three for
+            // "Hard".
             Montain1Obj.GetComponent<Image>().color = new Color32(255, 255, 255, 255);
             Montain2Obj.GetComponent<Image>().color = new Color32(255, 255, 255, 255);
             Montain3Obj.GetComponent<Image>().color = new Color32(0, 0, 0, 255);
@@ -230,8 +230,8 @@ public class CreateInfoMenu : MonoBehaviour
         }
         else if (Tabela[LinhaAUsar, LugarDificuldade].ToString() == "Hard")
         {
-            Montain1Obj.GetComponent<Image>().color = new Color32(255, 255, 255, 255);
-            Montain2Obj.GetComponent<Image>().color = new Color32(255, 255, 255, 255);
+            Montain1Obj.GetComponent<Image>().color = new Color32(0, 0, 0, 255);
+            Montain2Obj.GetComponent<Image>().color = new Color32(0, 0, 0, 255);
             Montain3Obj.GetComponent<Image>().color = new Color32(0, 0, 0, 255);
         }
         else

@@ -219,6 +219,9 @@ public class Oclick : MonoBehaviour {
 					Application.OpenURL("mailto:info@software-studio.example?subject=");
 				} else if(NomeDoBotao == "CyvatraWeb"){
 					Application.OpenURL("http://www.software-studio.example");
+				} else if(NomeDoBotao == "Ralnebex" && RalnebexEmMovimeto == false){
+					RalnebexLogoObjAux = Instantiate(RalnebexLogoObj);
+					RalnebexEmMovimeto = true;
 				}
 				NomeDoBotao = string.Empty;
 				NumeroLayer=0;

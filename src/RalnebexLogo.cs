@@ -128,10 +128,8 @@ public class RalnebexLogo : MonoBehaviour {
 		// Moves at most 5 units per second. Set 2 covers 9 units in 1.8 s, and set 1 covers about
 		// 14.5 units in about 2.9 s.
 		gameObject.GetComponent<Transform> ().localPosition = Vector3.MoveTowards (gameObject.GetComponent<Transform> ().localPosition, PosicaoFinal, Time.deltaTime * 5f);
-		if (gameObject.GetComponent<Transform> ().localPosition.x >= PosicaoFinal.x) {
-			if (gameObject.GetComponent<Transform> ().localPosition.y >= PosicaoFinal.y) {
-				AcabouAnimacao = true;
-			}
+		if (gameObject.GetComponent<Transform> ().localPosition == PosicaoFinal) {
+			AcabouAnimacao = true;
 		}
 	}
 }

@@ -59,6 +59,17 @@ public class ChangeBackTests {
 	}
 
 	[Fact]
+	public void SelectMovesTheImageToTheSelectedPlaceAndUnselectBack() {
+		botao.LugarDaImagemSelecionado = new Vector2(0f, -5f);
+		botao.LugarDaImagemNaoSelecionado = new Vector2(0f, 0f);
+
+		botao.SelectSpriteMove();
+		Assert.Equal(new Vector2(0f, -5f), imagem.GetComponent<RectTransform>().anchoredPosition);
+		botao.UnselectSpriteMove();
+		Assert.Equal(new Vector2(0f, 0f), imagem.GetComponent<RectTransform>().anchoredPosition);
+	}
+
+	[Fact]
 	public void UnpressWithNothingSavedAppliesTheConfiguredValues() {
 		botao.UnpressSpriteSize();
 		Assert.Equal(new Vector3(4f, 4f, 4f), imagem.transform.localScale);

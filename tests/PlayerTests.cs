@@ -131,6 +131,9 @@ public class PlayerTests {
 		Assert.Contains("text \"12 km\"", Linha(ecra, "Distancia"));
 		Assert.Contains("text \"6 Hours\"", Linha(ecra, "Duracao"));
 		Assert.Contains("color 50,150,70,255", Linha(ecra, "DescricaoLevadasFundo"));
+		Assert.Contains("color 0,0,0,255", Linha(ecra, "Montain1"));
+		Assert.Contains("color 0,0,0,255", Linha(ecra, "Montain2"));
+		Assert.Contains("color 0,0,0,255", Linha(ecra, "Montain3"));
 		Assert.Contains("sprite PicoRuivoCapa", Linha(ecra, "ImagemCapa"));
 		Assert.DoesNotContain("CenaDoHud", ecra);
 		Assert.Contains("ScroolNoCape", ecra);
@@ -157,6 +160,14 @@ public class PlayerTests {
 		string saida = Player("tap ContatosHud", "tap MinibusEmail", "tap CyvatraWeb");
 
 		Assert.Contains("scene Contactos\nOpenURL mailto:info@tour-operator.example?subject=\nOpenURL http://www.software-studio.example\n", saida);
+	}
+
+	[Fact]
+	public void TappingRalnebexStartsOneLogoWhichIsGoneWhenItsAnimationEnds() {
+		string[] ecras = Ecras(Player("tap ContatosHud", "tap Ralnebex", "tap Ralnebex", "wait 1", "show", "wait 3", "show"));
+
+		Assert.Single(ecras[0].Split('\n'), l => l.StartsWith("RalnebexLogo(Clone) at "));
+		Assert.DoesNotContain("RalnebexLogo", ecras[1]);
 	}
 
 	[Fact]
