@@ -45,7 +45,7 @@ static class Program {
 		switch (partes[0]) {
 		case "tap":
 			if (Press(argumento)) {
-				Input(Pressionado.transform.position, false, false);
+				Entrada(Pressionado.transform.position, false, false);
 			}
 			break;
 		case "press":
@@ -55,10 +55,10 @@ static class Program {
 			Move(argumento);
 			break;
 		case "release":
-			Input(UnityEngine.Input.mousePosition, false, false);
+			Entrada(Input.mousePosition, false, false);
 			break;
 		case "back":
-			Input(UnityEngine.Input.mousePosition, Segurando, true);
+			Entrada(Input.mousePosition, Segurando, true);
 			break;
 		case "wait":
 			Frames((int)Math.Round(float.Parse(argumento, CultureInfo.InvariantCulture) / Time.deltaTime));
@@ -84,7 +84,7 @@ static class Program {
 	/// One frame with this input, then one more with the finger as it is, so that a scene loaded at
 	/// the end of the first has started.
 	/// </summary>
-	static void Input(Vector3 posicao, bool botao, bool escape) {
+	static void Entrada(Vector3 posicao, bool botao, bool escape) {
 		Segurando = botao;
 		if (!botao) {
 			Pressionado = null;
@@ -96,7 +96,7 @@ static class Program {
 
 	static void Frames(int quantos) {
 		for (int i = 0; i < quantos; i++) {
-			Engine.SetInput(UnityEngine.Input.mousePosition, Segurando, false);
+			Engine.SetInput(Input.mousePosition, Segurando, false);
 			Engine.RunFrame();
 		}
 	}
@@ -108,7 +108,7 @@ static class Program {
 			return false;
 		}
 		Pressionado = obj;
-		Input(obj.transform.position, true, false);
+		Entrada(obj.transform.position, true, false);
 		return true;
 	}
 
@@ -128,9 +128,9 @@ static class Program {
 			return;
 		}
 		if (Segurando && Pressionado != null && Pressionado.transform.parent != null && Pressionado.transform.parent.gameObject.name == "Scroll") {
-			Pressionado.transform.parent.localPosition += new Vector3(0f, posicao.y - UnityEngine.Input.mousePosition.y);
+			Pressionado.transform.parent.localPosition += new Vector3(0f, posicao.y - Input.mousePosition.y);
 		}
-		Input(posicao, Segurando, false);
+		Entrada(posicao, Segurando, false);
 	}
 
 	/// <summary>

@@ -14,10 +14,6 @@ namespace UnityEngine {
 		public static Vector2 zero {
 			get { return new Vector2(0f, 0f); }
 		}
-
-		public override string ToString() {
-			return "(" + x + ", " + y + ")";
-		}
 	}
 
 	public struct Vector3 {
@@ -85,10 +81,6 @@ namespace UnityEngine {
 
 		public static implicit operator Vector2(Vector3 v) {
 			return new Vector2(v.x, v.y);
-		}
-
-		public override string ToString() {
-			return "(" + x + ", " + y + ", " + z + ")";
 		}
 	}
 
