@@ -10,7 +10,9 @@ static class Program {
 	static readonly string[] Tabelas = { "LevadasFullDay", "LevadasHalfDay", "NoiteTipica", "SunsetESunrise", "ToursFullDay", "ToursHalfDay", "Transfers" };
 	public const string Rota = "R113";
 
-	static bool Segurando;
+	/// <summary>
+	/// The object under the finger while it touches; null when the finger is up.
+	/// </summary>
 	static GameObject Pressionado;
 
 	static void Main() {
@@ -58,7 +60,7 @@ static class Program {
 			Entrada(Input.mousePosition, false, false);
 			break;
 		case "back":
-			Entrada(Input.mousePosition, Segurando, true);
+			Entrada(Input.mousePosition, Pressionado != null, true);
 			break;
 		case "wait":
 			Frames((int)Math.Round(float.Parse(argumento, CultureInfo.InvariantCulture) / Time.deltaTime));
@@ -85,7 +87,6 @@ static class Program {
 	/// the end of the first has started.
 	/// </summary>
 	static void Entrada(Vector3 posicao, bool botao, bool escape) {
-		Segurando = botao;
 		if (!botao) {
 			Pressionado = null;
 		}
@@ -96,15 +97,22 @@ static class Program {
 
 	static void Frames(int quantos) {
 		for (int i = 0; i < quantos; i++) {
-			Engine.SetInput(Input.mousePosition, Segurando, false);
+			Engine.SetInput(Input.mousePosition, Pressionado != null, false);
 			Engine.RunFrame();
 		}
 	}
 
-	static bool Press(string nome) {
+	static GameObject Achar(string nome) {
 		GameObject obj = GameObject.Find(nome);
 		if (obj == null) {
 			Console.WriteLine("no active object " + nome);
+		}
+		return obj;
+	}
+
+	static bool Press(string nome) {
+		GameObject obj = Achar(nome);
+		if (obj == null) {
 			return false;
 		}
 		Pressionado = obj;
@@ -121,16 +129,17 @@ static class Program {
 		Vector3 posicao;
 		if (xy.Length == 2 && float.TryParse(xy[0], NumberStyles.Float, CultureInfo.InvariantCulture, out float x) && float.TryParse(xy[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float y)) {
 			posicao = new Vector3(x, y);
-		} else if (GameObject.Find(argumento) != null) {
-			posicao = GameObject.Find(argumento).transform.position;
 		} else {
-			Console.WriteLine("no active object " + argumento);
-			return;
+			GameObject obj = Achar(argumento);
+			if (obj == null) {
+				return;
+			}
+			posicao = obj.transform.position;
 		}
-		if (Segurando && Pressionado != null && Pressionado.transform.parent != null && Pressionado.transform.parent.gameObject.name == "Scroll") {
+		if (Pressionado != null && Pressionado.transform.parent != null && Pressionado.transform.parent.gameObject.name == "Scroll") {
 			Pressionado.transform.parent.localPosition += new Vector3(0f, posicao.y - Input.mousePosition.y);
 		}
-		Entrada(posicao, Segurando, false);
+		Entrada(posicao, Pressionado != null, false);
 	}
 
 	/// <summary>
