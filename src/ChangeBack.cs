@@ -709,10 +709,8 @@ public class ChangeBack : MonoBehaviour {
 	
 	public void Unpress4Sprite()
 	{
-		// The branch is chosen by the text colour saved by the text press methods. Press4Sprite
-		// does not write PreviousColorTxt, so the value left by an earlier text press decides
-		// which branch runs here.
-		if (PreviousColorTxt.Equals(NonColor))
+		// As in Unpress2Sprite, the branch is chosen by the first image's saved colour.
+		if (PreviousColor.Equals(NonColor32))
 		{
 			PrimeiraImagem.GetComponent<Image> ().color = 
 				 (Color)ColorUnpress;

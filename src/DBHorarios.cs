@@ -22,33 +22,37 @@ public class DBHorarios : MonoBehaviour {
         Linhas = 0;
         Colunas = 0;
         VerificaLinha = false;
-        // An unknown Carreira loads nothing, which leaves a 0 by 0 table. The paths are relative
-        // to the process working directory.
+        bool Lido = true;
+        // An unknown Carreira loads nothing, which leaves a 0 by 0 table. A file that can't be read
+        // leaves the table as it was. The paths are relative to the process working directory.
         switch (Carreira)
         {
             case "1":
-                Load("Assets/Excell/LevadasDiaInteiro.txt");
+                Lido = Load("Assets/Excell/LevadasDiaInteiro.txt");
                 break;
             case "2":
-                Load("Assets/Excell/LevadasMeioDia.txt");
+                Lido = Load("Assets/Excell/LevadasMeioDia.txt");
                 break;
             case "3":
-                Load("Assets/Excell/ActividadeNocturna.txt");
+                Lido = Load("Assets/Excell/ActividadeNocturna.txt");
                 break;
             case "4":
-                Load("Assets/Excell/NascerPorSol.txt");
+                Lido = Load("Assets/Excell/NascerPorSol.txt");
                 break;
             case "5":
-                Load("Assets/Excell/ToursDiaInteiro.txt");
+                Lido = Load("Assets/Excell/ToursDiaInteiro.txt");
                 break;
             case "6":
-                Load("Assets/Excell/ToursMeioDia.txt");
+                Lido = Load("Assets/Excell/ToursMeioDia.txt");
                 break;
             case "7":
-                Load("Assets/Excell/Transfers.txt");
+                Lido = Load("Assets/Excell/Transfers.txt");
                 break;
         }
-        BaseDadosManager();
+        if (Lido)
+        {
+            BaseDadosManager();
+        }
     }
 
     bool Load(string fileName)
@@ -78,9 +82,9 @@ public class DBHorarios : MonoBehaviour {
                                 {
                                     VerificaLinha = true;
                                 }
-                                // Colunas ends as the field count of the last line read, blank
-                                // lines included, and every row is copied at that width.
-                                Colunas = i + 1;
+                                // Colunas ends as the widest line's field count, and every row
+                                // is copied at that width.
+                                Colunas = System.Math.Max(Colunas, i + 1);
                             }
                             if (VerificaLinha)
                             {
@@ -98,7 +102,7 @@ public class DBHorarios : MonoBehaviour {
         }
         catch (System.Exception e)
         {
-            // Rows read before the failure are kept, and Start ignores the false result.
+            // Start keeps the table as it was on a false result.
             System.Console.WriteLine("{0}\n", e.Message);
             Debug.Log(e);
             return false;

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using System.IO;
 using System;
+using System.Globalization;
 using UnityEngine.UI;
 
 /// <summary>
@@ -138,7 +139,7 @@ public class DBInput : MonoBehaviour
 						// In the second section, points are compared to 8 decimal places, and the
 						// row index of each match is recorded. Stops must appear in the same order
 						// as collected.
-						if (contadorRota1 < SizeOfCities && VaiComecar2 == true && Math.Round(double.Parse(currentLine.Split ('\t') [1]), 8) == Math.Round(double.Parse(CityNameLOng [contadorRota1]), 8) && Math.Round(double.Parse(currentLine.Split ('\t') [2]), 8) == Math.Round(double.Parse(CityNameLat [contadorRota1]), 8)) {
+						if (contadorRota1 < SizeOfCities && VaiComecar2 == true && Math.Round(double.Parse(currentLine.Split ('\t') [1], CultureInfo.InvariantCulture), 8) == Math.Round(double.Parse(CityNameLOng [contadorRota1], CultureInfo.InvariantCulture), 8) && Math.Round(double.Parse(currentLine.Split ('\t') [2], CultureInfo.InvariantCulture), 8) == Math.Round(double.Parse(CityNameLat [contadorRota1], CultureInfo.InvariantCulture), 8)) {
 							LineTerminator [contadorRota1] = contador2;
 							contadorRota1++;
 						}

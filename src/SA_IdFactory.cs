@@ -4,6 +4,7 @@ using System.Linq;
 public class SA_IdFactory {
 
 	private const string PP_ID_KEY = "SA_IdFactory_Key";
+	private static Random random = new Random();
 
 	// Property RandomString - return string with len 8 from "ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789"
 	public static string RandomString {
@@ -11,9 +12,8 @@ public class SA_IdFactory {
 		get {
 
 			string _chars = "ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789";
-			// A new Random is made on every read; 36 symbols over 8 places give 36^8 possible
-			// codes.
-			var random = new Random();
+			// One Random serves every read, so reads within one clock tick differ; 36 symbols over
+			// 8 places give 36^8 possible codes.
 			string result = new string(
 				Enumerable.Repeat(_chars, 8)
 					.Select(s => s[random.Next(s.Length)])

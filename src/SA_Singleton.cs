@@ -4,8 +4,8 @@ using System;
 
 public abstract class SA_Singleton<T> : MonoBehaviour where T : MonoBehaviour {
 	/// <summary>
-	/// One flag per closed T. OnDestroy or quitting sets it and nothing clears it, so Instance
-	/// returns null from then on.
+	/// One flag per closed T. Quitting sets it and nothing clears it, so Instance returns null from
+	/// then on. A destroyed instance is made again on the next read.
 	/// </summary>
 	static bool applicationIsQuitting = false;
 
@@ -66,7 +66,6 @@ public abstract class SA_Singleton<T> : MonoBehaviour where T : MonoBehaviour {
 	
 	protected virtual void OnDestroy() {
 		_instance = null;
-		applicationIsQuitting = true;
 	}
 	
 	protected virtual void OnApplicationQuit() {			

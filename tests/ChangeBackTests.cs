@@ -59,6 +59,23 @@ public class ChangeBackTests {
 	}
 
 	[Fact]
+	public void FourImagePressIsRestoredByItsUnpressWithNoTextPressed() {
+		botao.SegundaImagem = new GameObject("Segunda");
+		botao.TerceiraImagem = new GameObject("Terceira");
+		botao.QuartaImagem = new GameObject("Quarta");
+		botao.SegundaImagem.AddComponent<Image>().color = new Color32(40, 50, 60, 255);
+		botao.TerceiraImagem.AddComponent<Image>();
+		botao.QuartaImagem.AddComponent<Image>().color = new Color32(70, 80, 90, 255);
+
+		botao.Press4Sprite();
+		Assert.Equal(new Color32(200, 0, 0, 255), CorDaImagem);
+		botao.Unpress4Sprite();
+		Assert.Equal(new Color32(10, 20, 30, 255), CorDaImagem);
+		Assert.Equal(new Color32(40, 50, 60, 255), (Color32)botao.SegundaImagem.GetComponent<Image>().color);
+		Assert.Equal(new Color32(70, 80, 90, 255), (Color32)botao.QuartaImagem.GetComponent<Image>().color);
+	}
+
+	[Fact]
 	public void SelectMovesTheImageToTheSelectedPlaceAndUnselectBack() {
 		botao.LugarDaImagemSelecionado = new Vector2(0f, -5f);
 		botao.LugarDaImagemNaoSelecionado = new Vector2(0f, 0f);

@@ -38,6 +38,9 @@ public class HelperTests {
 		Assert.Same(fotografo, SA_ScreenShotMaker.Instance);
 		Assert.Equal("SA_ScreenShotMaker", fotografo.gameObject.name);
 		Assert.Same(Contador.Instance, Contador.Instance);
+
+		Unity.CenaVazia();
+		Assert.NotNull(SA_ScreenShotMaker.Instance);
 	}
 
 	[Fact]

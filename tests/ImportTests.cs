@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -23,7 +24,7 @@ public class ImportTests : IDisposable {
 	static DatabaseShape Importar(string carreira) {
 		DBHorarios importador = new GameObject().AddComponent<DBHorarios>();
 		importador.Carreira = carreira;
-		importador.DatabaseCarreiraNum = new DatabaseShape();
+		importador.DatabaseCarreiraNum = new DatabaseShape { m_width = 1, m_height = 1, m_data = new[] { "Anterior" } };
 		Unity.Frames(1);
 		return importador.DatabaseCarreiraNum;
 	}
@@ -31,7 +32,7 @@ public class ImportTests : IDisposable {
 	[Fact]
 	public void DBHorariosReadsItsCarreirasFileRowMajorSkippingALineOfEmptyFields() {
 		Directory.CreateDirectory("Assets/Excell");
-		File.WriteAllText("Assets/Excell/ToursMeioDia.txt", "Name;Cover;Map\nMonte;;MonteMapa\n;;\nNun's Valley;Capa;Mapa\n");
+		File.WriteAllText("Assets/Excell/ToursMeioDia.txt", "Name;Cover;Map\nMonte;;MonteMapa\n;;\nNun's Valley;Capa;Mapa\n\n");
 
 		DatabaseShape tabela = Importar("6");
 
@@ -50,7 +51,22 @@ public class ImportTests : IDisposable {
 	}
 
 	[Fact]
+	public void DBHorariosKeepsTheTableItHadWhenTheFileCannotBeRead() {
+		DatabaseShape tabela = Importar("6");
+
+		Assert.Equal(1, tabela.m_width);
+		Assert.Equal(new[] { "Anterior" }, tabela.m_data);
+	}
+
+	/// <summary>
+	/// The export's coordinates use a dot whatever the phone's culture, here one with a comma.
+	/// </summary>
+	[Fact]
 	public void DBInputBuildsTheRouteTableFromTheExport() {
+		CultureInfo cultura = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+		cultura.NumberFormat.NumberDecimalSeparator = ",";
+		cultura.NumberFormat.NumberGroupSeparator = ".";
+		CultureInfo.CurrentCulture = cultura;
 		Directory.CreateDirectory("Assets/GeoCenas");
 		File.WriteAllText("Assets/GeoCenas/55.txt", "type\tlongitude\tlatitude\tname\tdesc\tcomment\n" +
 			"W\t-16.90\t32.60\tParagem Canical\t\tHorario\n" +
@@ -62,6 +78,7 @@ public class ImportTests : IDisposable {
 		importador.AllMyDatabase = new DatabaseShape { name = "R55" };
 
 		Unity.Frames(1);
+		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 
 		DatabaseShape rota = importador.AllMyDatabase;
 		Assert.Equal(3, rota.m_width);
