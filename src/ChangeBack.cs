@@ -77,7 +77,7 @@ public class ChangeBack : MonoBehaviour {
 	/// These start at zero so that an unpress before any press falls back to the configured unpress
 	/// values.
 	/// </summary>
-	private Vector3 PreviousSpriteSize = new Vector3(0 , 0 , 0);
+	private Vector3 PreviousSpriteSize = Vector3.zero;
 	private Color32 PreviousColor = new Color(0 , 0, 0, 0);
 	private Color32 PreviousSegundaColor = new Color(0 , 0, 0, 0);
 	private Color32 PreviousTerceiraColor = new Color(0 , 0, 0, 0);
@@ -98,7 +98,7 @@ public class ChangeBack : MonoBehaviour {
 	/// </summary>
 	public void UnpressSpriteSize()
 	{
-		if (PreviousSpriteSize.Equals(new Vector3(0 , 0, 0)))
+		if (PreviousSpriteSize.Equals(Vector3.zero))
 		{
 			PrimeiraImagem.transform.localScale = SpriteSizeUnpress;
 		}
@@ -156,9 +156,9 @@ public class ChangeBack : MonoBehaviour {
 		// swapped, unpress would restore the press colour. Going through Color32 rounds each
 		// channel to 0–255, so a restored colour can differ slightly from the original float
 		// value.
-		PreviousColor = (Color32)PrimeiraImagem.GetComponent<Image> ().color;
+		PreviousColor = PrimeiraImagem.GetComponent<Image> ().color;
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorPress;
+			 ColorPress;
 	}
 	
 	/// <summary>
@@ -171,7 +171,7 @@ public class ChangeBack : MonoBehaviour {
 		if (PreviousColor.Equals(NonColor32))
 		{
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorUnpress;
+			 ColorUnpress;
 		}
 		else
 		{
@@ -183,13 +183,13 @@ public class ChangeBack : MonoBehaviour {
 	public void SelectSprite()
 	{
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorSelect;
+			 ColorSelect;
 	}
 	
 	public void UnselectSprite()
 	{
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorUnselect;
+			 ColorUnselect;
 	}
 	
 	public void PressSizeText()
@@ -237,9 +237,9 @@ public class ChangeBack : MonoBehaviour {
 	
 	public void PressSizeTextAndSprite()
 	{
-		PreviousColor = (Color32)PrimeiraImagem.GetComponent<Image> ().color;
+		PreviousColor = PrimeiraImagem.GetComponent<Image> ().color;
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorPress;
+			 ColorPress;
 		
 		PreviousColorTxt = Texto.GetComponent<Text> ().color;
 		PreviousTextoSize = Texto.transform.localScale;
@@ -262,7 +262,7 @@ public class ChangeBack : MonoBehaviour {
 			Texto.transform.localScale = TamanhoDoTextoNaoSelecionado;
 
 			PrimeiraImagem.GetComponent<Image> ().color = 
-				 (Color)ColorUnpress;
+				 ColorUnpress;
 		}
 		else
 		{
@@ -271,7 +271,7 @@ public class ChangeBack : MonoBehaviour {
 			Texto.transform.localScale = PreviousTextoSize;
 
 			PrimeiraImagem.GetComponent<Image> ().color = 
-				 (Color)PreviousColor;
+				 PreviousColor;
 		}
 	}
 
@@ -282,7 +282,7 @@ public class ChangeBack : MonoBehaviour {
 		Texto.transform.localScale = TamanhoDoTextoSelecionado;
 
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorSelect;
+			 ColorSelect;
 	}
 	
 	public void UnselectSizeTextAndSprite()
@@ -292,14 +292,14 @@ public class ChangeBack : MonoBehaviour {
 		Texto.transform.localScale = TamanhoDoTextoNaoSelecionado;
 
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorUnselect;
+			 ColorUnselect;
 	}
 	
 	public void PressTextAndSprite()
 	{
-		PreviousColor = (Color32)PrimeiraImagem.GetComponent<Image> ().color;
+		PreviousColor = PrimeiraImagem.GetComponent<Image> ().color;
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorPress;
+			 ColorPress;
 		
 		PreviousColorTxt = Texto.GetComponent<Text> ().color;
 		
@@ -313,14 +313,14 @@ public class ChangeBack : MonoBehaviour {
 			Texto.GetComponent<Text> ().color = ColorUnpressTxt;
 
 			PrimeiraImagem.GetComponent<Image> ().color = 
-					(Color)ColorUnpress;
+					ColorUnpress;
 		}
 		else
 		{
 			Texto.GetComponent<Text> ().color = PreviousColorTxt;
 
 			PrimeiraImagem.GetComponent<Image> ().color = 
-					(Color)PreviousColor;
+					PreviousColor;
 		}
 	}
 
@@ -329,7 +329,7 @@ public class ChangeBack : MonoBehaviour {
 		Texto.GetComponent<Text> ().color = ColorSelectTxt;
 
 		PrimeiraImagem.GetComponent<Image> ().color = 
-					(Color)ColorSelect;
+					ColorSelect;
 	}
 	
 	public void UnselectTextAndSprite()
@@ -337,7 +337,7 @@ public class ChangeBack : MonoBehaviour {
 		Texto.GetComponent<Text> ().color = ColorUnselectTxt;
 
 		PrimeiraImagem.GetComponent<Image> ().color = 
-					(Color)ColorUnselect;
+					ColorUnselect;
 	}
 
 	/// <summary>
@@ -345,9 +345,9 @@ public class ChangeBack : MonoBehaviour {
 	/// </summary>
 	public void Press2TextAndSprite()
 	{
-		PreviousColor = (Color32)PrimeiraImagem.GetComponent<Image> ().color;
+		PreviousColor = PrimeiraImagem.GetComponent<Image> ().color;
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorPress;
+			 ColorPress;
 		
 		PreviousColorTxt = Texto.GetComponent<Text> ().color;
 		
@@ -363,7 +363,7 @@ public class ChangeBack : MonoBehaviour {
 			SegundoTexto.GetComponent<Text> ().color = ColorUnpressTxt;
 
 			PrimeiraImagem.GetComponent<Image> ().color = 
-				 (Color)ColorUnpress;
+				 ColorUnpress;
 		}
 		else
 		{
@@ -373,7 +373,7 @@ public class ChangeBack : MonoBehaviour {
 			SegundoTexto.GetComponent<Text> ().color = ColorUnpressTxt;
 
 			PrimeiraImagem.GetComponent<Image> ().color = 
-				 (Color)PreviousColor;
+				 PreviousColor;
 		}
 	}
 	
@@ -383,7 +383,7 @@ public class ChangeBack : MonoBehaviour {
 		SegundoTexto.GetComponent<Text> ().color = ColorUnpressTxt;
 
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorSelect;
+			 ColorSelect;
 	}
 	
 	public void Unselect2TextAndSprite()
@@ -392,20 +392,20 @@ public class ChangeBack : MonoBehaviour {
 		SegundoTexto.GetComponent<Text> ().color = ColorUnpressTxt;
 		
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorUnselect;
+			 ColorUnselect;
 	}
 
 	public void PressTextAnd2Sprite()
 	{
-		PreviousColor = (Color32)PrimeiraImagem.GetComponent<Image> ().color;
+		PreviousColor = PrimeiraImagem.GetComponent<Image> ().color;
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorPress;
+			 ColorPress;
 		
 		// The second image's colour is saved separately so that it can be restored independently
 		// of the first.
-		PreviousSegundaColor = (Color32)SegundaImagem.GetComponent<Image> ().color;
+		PreviousSegundaColor = SegundaImagem.GetComponent<Image> ().color;
 		SegundaImagem.GetComponent<Image> ().color = 
-			 (Color)SegundaColorPress;
+			 SegundaColorPress;
 		
 		PreviousColorTxt = Texto.GetComponent<Text> ().color;
 		
@@ -419,20 +419,20 @@ public class ChangeBack : MonoBehaviour {
 			Texto.GetComponent<Text> ().color = ColorUnpressTxt;
 			
 			PrimeiraImagem.GetComponent<Image> ().color = 
-				 (Color)ColorUnpress;
+				 ColorUnpress;
 			
 			SegundaImagem.GetComponent<Image> ().color = 
-				(Color)SegundaColorUnpress;
+				SegundaColorUnpress;
 		}
 		else
 		{
 			Texto.GetComponent<Text> ().color = PreviousColorTxt;
 
 			PrimeiraImagem.GetComponent<Image> ().color = 
-				 (Color)PreviousColor;
+				 PreviousColor;
 			
 			SegundaImagem.GetComponent<Image> ().color = 
-				(Color)PreviousSegundaColor;
+				PreviousSegundaColor;
 		}
 	}
 	
@@ -441,10 +441,10 @@ public class ChangeBack : MonoBehaviour {
 		Texto.GetComponent<Text> ().color = ColorSelectTxt;
 
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorSelect;
+			 ColorSelect;
 		
 		SegundaImagem.GetComponent<Image> ().color = 
-			(Color)SegundaColorSelect;
+			SegundaColorSelect;
 	}
 	
 	public void UnselectTextAnd2Sprite()
@@ -452,26 +452,26 @@ public class ChangeBack : MonoBehaviour {
 		Texto.GetComponent<Text> ().color = ColorUnselectTxt;
 		
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorUnselect;
+			 ColorUnselect;
 		
 		SegundaImagem.GetComponent<Image> ().color = 
-			(Color)SegundaColorUnselect;
+			SegundaColorUnselect;
 	}
 
 	public void PressTextAnd3Sprite()
 	{
-		PreviousColor = (Color32)PrimeiraImagem.GetComponent<Image> ().color;
+		PreviousColor = PrimeiraImagem.GetComponent<Image> ().color;
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorPress;
+			 ColorPress;
 		
-		PreviousSegundaColor = (Color32)SegundaImagem.GetComponent<Image> ().color;
+		PreviousSegundaColor = SegundaImagem.GetComponent<Image> ().color;
 		SegundaImagem.GetComponent<Image> ().color = 
-			 (Color)SegundaColorPress;
+			 SegundaColorPress;
 		
 		// The third image takes the second image's colours here and in the matching unpress,
 		// select and unselect methods.
 		TerceiraImagem.GetComponent<Image> ().color = 
-			(Color)SegundaColorPress;
+			SegundaColorPress;
 		
 		PreviousColorTxt = Texto.GetComponent<Text> ().color;
 		
@@ -489,26 +489,26 @@ public class ChangeBack : MonoBehaviour {
 			Texto.GetComponent<Text> ().color = ColorUnpressTxt;
 			
 			PrimeiraImagem.GetComponent<Image> ().color = 
-				 (Color)ColorUnpress;
+				 ColorUnpress;
 			
 			SegundaImagem.GetComponent<Image> ().color = 
-				(Color)SegundaColorUnpress;
+				SegundaColorUnpress;
 			
 			TerceiraImagem.GetComponent<Image> ().color = 
-				(Color)SegundaColorUnpress;
+				SegundaColorUnpress;
 		}
 		else
 		{
 			Texto.GetComponent<Text> ().color = PreviousColorTxt;
 			
 			PrimeiraImagem.GetComponent<Image> ().color = 
-				 (Color)PreviousColor;
+				 PreviousColor;
 			
 			SegundaImagem.GetComponent<Image> ().color = 
-				(Color)PreviousSegundaColor;
+				PreviousSegundaColor;
 			
 			TerceiraImagem.GetComponent<Image> ().color = 
-				(Color)PreviousSegundaColor;
+				PreviousSegundaColor;
 		}
 	}
 	
@@ -517,13 +517,13 @@ public class ChangeBack : MonoBehaviour {
 		Texto.GetComponent<Text> ().color = ColorSelectTxt;
 		
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorSelect;
+			 ColorSelect;
 		
 		SegundaImagem.GetComponent<Image> ().color = 
-			(Color)SegundaColorSelect;
+			SegundaColorSelect;
 		
 		TerceiraImagem.GetComponent<Image> ().color = 
-			(Color)SegundaColorSelect;
+			SegundaColorSelect;
 	}
 	
 	public void UnselectTextAnd3Sprite()
@@ -531,33 +531,33 @@ public class ChangeBack : MonoBehaviour {
 		Texto.GetComponent<Text> ().color = ColorUnselectTxt;
 		
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorUnselect;
+			 ColorUnselect;
 		
 		SegundaImagem.GetComponent<Image> ().color = 
-			(Color)SegundaColorUnselect;
+			SegundaColorUnselect;
 		
 		TerceiraImagem.GetComponent<Image> ().color = 
-			(Color)SegundaColorUnselect;
+			SegundaColorUnselect;
 	}
 
 	public void PressTextAnd4Sprite()
 	{
-		PreviousColor = (Color32)PrimeiraImagem.GetComponent<Image> ().color;
+		PreviousColor = PrimeiraImagem.GetComponent<Image> ().color;
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorPress;
+			 ColorPress;
 		
-		PreviousSegundaColor = (Color32)SegundaImagem.GetComponent<Image> ().color;
+		PreviousSegundaColor = SegundaImagem.GetComponent<Image> ().color;
 		SegundaImagem.GetComponent<Image> ().color = 
-			 (Color)SegundaColorPress;
+			 SegundaColorPress;
 		
 		TerceiraImagem.GetComponent<Image> ().color = 
-			(Color)SegundaColorPress;
+			SegundaColorPress;
 		
 		// The fourth image's previous colour is stored in PreviousTerceiraColor, and it is paired
 		// with the TerceiraColor settings.
-		PreviousTerceiraColor = (Color32)QuartaImagem.GetComponent<Image> ().color;
+		PreviousTerceiraColor = QuartaImagem.GetComponent<Image> ().color;
 		QuartaImagem.GetComponent<Image> ().color = 
-			(Color)TerceiraColorPress;
+			TerceiraColorPress;
 		
 		PreviousColorTxt = Texto.GetComponent<Text> ().color;
 		
@@ -571,32 +571,32 @@ public class ChangeBack : MonoBehaviour {
 			Texto.GetComponent<Text> ().color = ColorUnpressTxt;
 			
 			PrimeiraImagem.GetComponent<Image> ().color = 
-				 (Color)ColorUnpress;
+				 ColorUnpress;
 			
 			SegundaImagem.GetComponent<Image> ().color = 
-				(Color)SegundaColorUnpress;
+				SegundaColorUnpress;
 			
 			TerceiraImagem.GetComponent<Image> ().color = 
-				(Color)SegundaColorUnpress;
+				SegundaColorUnpress;
 			
 			QuartaImagem.GetComponent<Image> ().color = 
-				(Color)TerceiraColorUnpress;
+				TerceiraColorUnpress;
 		}
 		else
 		{
 			Texto.GetComponent<Text> ().color = PreviousColorTxt;
 			
 			PrimeiraImagem.GetComponent<Image> ().color = 
-				 (Color)PreviousColor;
+				 PreviousColor;
 			
 			SegundaImagem.GetComponent<Image> ().color = 
-				(Color)PreviousSegundaColor;
+				PreviousSegundaColor;
 			
 			TerceiraImagem.GetComponent<Image> ().color = 
-				(Color)PreviousSegundaColor;
+				PreviousSegundaColor;
 			
 			QuartaImagem.GetComponent<Image> ().color = 
-				(Color)PreviousTerceiraColor;
+				PreviousTerceiraColor;
 		}
 	}
 	
@@ -605,16 +605,16 @@ public class ChangeBack : MonoBehaviour {
 		Texto.GetComponent<Text> ().color = ColorSelectTxt;
 		
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorSelect;
+			 ColorSelect;
 		
 		SegundaImagem.GetComponent<Image> ().color = 
-			(Color)SegundaColorSelect;
+			SegundaColorSelect;
 		
 		TerceiraImagem.GetComponent<Image> ().color = 
-			(Color)SegundaColorSelect;
+			SegundaColorSelect;
 		
 		QuartaImagem.GetComponent<Image> ().color = 
-			(Color)TerceiraColorSelect;
+			TerceiraColorSelect;
 	}
 	
 	public void UnselectTextAnd4Sprite()
@@ -622,27 +622,27 @@ public class ChangeBack : MonoBehaviour {
 		Texto.GetComponent<Text> ().color = ColorUnselectTxt;
 		
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorUnselect;
+			 ColorUnselect;
 		
 		SegundaImagem.GetComponent<Image> ().color = 
-			(Color)SegundaColorUnselect;
+			SegundaColorUnselect;
 		
 		TerceiraImagem.GetComponent<Image> ().color = 
-			(Color)SegundaColorUnselect;
+			SegundaColorUnselect;
 		
 		QuartaImagem.GetComponent<Image> ().color = 
-			(Color)TerceiraColorUnselect;
+			TerceiraColorUnselect;
 	}
 
 	public void Press2Sprite()
 	{
-		PreviousColor = (Color32)PrimeiraImagem.GetComponent<Image> ().color;
+		PreviousColor = PrimeiraImagem.GetComponent<Image> ().color;
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorPress;
+			 ColorPress;
 		
-		PreviousSegundaColor = (Color32)SegundaImagem.GetComponent<Image> ().color;
+		PreviousSegundaColor = SegundaImagem.GetComponent<Image> ().color;
 		SegundaImagem.GetComponent<Image> ().color = 
-			 (Color)SegundaColorPress;
+			 SegundaColorPress;
 	}
 	
 	/// <summary>
@@ -654,57 +654,57 @@ public class ChangeBack : MonoBehaviour {
 		if (PreviousColor.Equals(NonColor32))
 		{
 			PrimeiraImagem.GetComponent<Image> ().color = 
-				 (Color)ColorUnpress;
+				 ColorUnpress;
 			
 			SegundaImagem.GetComponent<Image> ().color = 
-				(Color)SegundaColorUnpress;
+				SegundaColorUnpress;
 		}
 		else
 		{
 			PrimeiraImagem.GetComponent<Image> ().color = 
-				 (Color)PreviousColor;
+				 PreviousColor;
 			
 			SegundaImagem.GetComponent<Image> ().color = 
-				(Color)PreviousSegundaColor;
+				PreviousSegundaColor;
 		}
 	}
 	
 	public void Select2Sprite()
 	{
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorSelect;
+			 ColorSelect;
 		
 		SegundaImagem.GetComponent<Image> ().color = 
-			(Color)SegundaColorSelect;
+			SegundaColorSelect;
 	}
 	
 	public void Unselect2Sprite()
 	{
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorUnselect;
+			 ColorUnselect;
 		
 		SegundaImagem.GetComponent<Image> ().color = 
-			(Color)SegundaColorUnselect;
+			SegundaColorUnselect;
 	}
 
 	public void Press4Sprite()
 	{
-		PreviousColor = (Color32)PrimeiraImagem.GetComponent<Image> ().color;
+		PreviousColor = PrimeiraImagem.GetComponent<Image> ().color;
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorPress;
+			 ColorPress;
 		
-		PreviousSegundaColor = (Color32)SegundaImagem.GetComponent<Image> ().color;
+		PreviousSegundaColor = SegundaImagem.GetComponent<Image> ().color;
 		SegundaImagem.GetComponent<Image> ().color = 
-			 (Color)SegundaColorPress;
+			 SegundaColorPress;
 		
 		// The third image's colour is not saved before it is overwritten. Unpress restores it from
 		// PreviousTerceiraColor, which holds the fourth image's earlier colour.
 		TerceiraImagem.GetComponent<Image> ().color = 
-			(Color)TerceiraColorPress;
+			TerceiraColorPress;
 		
-		PreviousTerceiraColor = (Color32)QuartaImagem.GetComponent<Image> ().color;
+		PreviousTerceiraColor = QuartaImagem.GetComponent<Image> ().color;
 		QuartaImagem.GetComponent<Image> ().color = 
-			(Color)TerceiraColorPress;
+			TerceiraColorPress;
 	}
 	
 	public void Unpress4Sprite()
@@ -713,62 +713,62 @@ public class ChangeBack : MonoBehaviour {
 		if (PreviousColor.Equals(NonColor32))
 		{
 			PrimeiraImagem.GetComponent<Image> ().color = 
-				 (Color)ColorUnpress;
+				 ColorUnpress;
 			
 			SegundaImagem.GetComponent<Image> ().color = 
-				(Color)SegundaColorUnpress;
+				SegundaColorUnpress;
 			
 			TerceiraImagem.GetComponent<Image> ().color = 
-				(Color)TerceiraColorUnpress;
+				TerceiraColorUnpress;
 			
 			QuartaImagem.GetComponent<Image> ().color = 
-				(Color)TerceiraColorUnpress;
+				TerceiraColorUnpress;
 		}
 		else
 		{
 			PrimeiraImagem.GetComponent<Image> ().color = 
-				 (Color)PreviousColor;
+				 PreviousColor;
 			
 			SegundaImagem.GetComponent<Image> ().color = 
-				(Color)PreviousSegundaColor;
+				PreviousSegundaColor;
 			
 			// The third and fourth images both get the fourth image's saved colour, since
 			// Press4Sprite saves only the fourth.
 			TerceiraImagem.GetComponent<Image> ().color = 
-				(Color)PreviousTerceiraColor;
+				PreviousTerceiraColor;
 			
 			QuartaImagem.GetComponent<Image> ().color = 
-				(Color)PreviousTerceiraColor;
+				PreviousTerceiraColor;
 		}
 	}
 	
 	public void Select4Sprite()
 	{
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorSelect;
+			 ColorSelect;
 		
 		SegundaImagem.GetComponent<Image> ().color = 
-			(Color)SegundaColorSelect;
+			SegundaColorSelect;
 		
 		TerceiraImagem.GetComponent<Image> ().color = 
-			(Color)TerceiraColorSelect;
+			TerceiraColorSelect;
 		
 		QuartaImagem.GetComponent<Image> ().color = 
-			(Color)TerceiraColorSelect;
+			TerceiraColorSelect;
 	}
 	
 	public void Unselect4Sprite()
 	{
 		PrimeiraImagem.GetComponent<Image> ().color = 
-			 (Color)ColorUnselect;
+			 ColorUnselect;
 		
 		SegundaImagem.GetComponent<Image> ().color = 
-			(Color)SegundaColorUnselect;
+			SegundaColorUnselect;
 		
 		TerceiraImagem.GetComponent<Image> ().color = 
-			(Color)TerceiraColorUnselect;
+			TerceiraColorUnselect;
 		
 		QuartaImagem.GetComponent<Image> ().color = 
-			(Color)TerceiraColorUnselect;
+			TerceiraColorUnselect;
 	}
 }
