@@ -130,30 +130,30 @@ public class CreateInfoMenu : MonoBehaviour
     public void FillDropSideMenu()
     {
 
-        if (Tabela[LinhaAUsar, LugarFotoCapa].ToString() == Tabela[LinhaAUsar, LugarFotoDoMapa].ToString())
+        if (Tabela[LinhaAUsar, LugarFotoCapa] == Tabela[LinhaAUsar, LugarFotoDoMapa])
         {
             ScroolNoCape.SetActive(true);
             ScroolWithCape.SetActive(false);
             // Each photo is loaded from Resources/Fotos by the name in the cell; a missing file
             // leaves the sprite null and the Image blank.
-            ScroolNoCapeImage1.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarPrimeiraFoto].ToString(), typeof(Sprite)) as Sprite;
-            ScroolNoCapeImage2.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarPrimeiraFoto + 1].ToString(), typeof(Sprite)) as Sprite;
-            ScroolNoCapeImage3.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarPrimeiraFoto + 2].ToString(), typeof(Sprite)) as Sprite;
-            ScroolNoCapeImage4.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarPrimeiraFoto + 3].ToString(), typeof(Sprite)) as Sprite;
-            ScroolNoCapeImage5.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarPrimeiraFoto + 4].ToString(), typeof(Sprite)) as Sprite;
-            ScroolNoCapeImage6.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarPrimeiraFoto + 5].ToString(), typeof(Sprite)) as Sprite;
+            ScroolNoCapeImage1.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarPrimeiraFoto], typeof(Sprite)) as Sprite;
+            ScroolNoCapeImage2.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarPrimeiraFoto + 1], typeof(Sprite)) as Sprite;
+            ScroolNoCapeImage3.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarPrimeiraFoto + 2], typeof(Sprite)) as Sprite;
+            ScroolNoCapeImage4.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarPrimeiraFoto + 3], typeof(Sprite)) as Sprite;
+            ScroolNoCapeImage5.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarPrimeiraFoto + 4], typeof(Sprite)) as Sprite;
+            ScroolNoCapeImage6.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarPrimeiraFoto + 5], typeof(Sprite)) as Sprite;
         }
         else
         {
             ScroolNoCape.SetActive(false);
             ScroolWithCape.SetActive(true);
-            ScroolWithCapeImage1.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarPrimeiraFoto].ToString(), typeof(Sprite)) as Sprite;
-            ScroolWithCapeImage2.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarPrimeiraFoto + 1].ToString(), typeof(Sprite)) as Sprite;
-            ScroolWithCapeImage3.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarPrimeiraFoto + 2].ToString(), typeof(Sprite)) as Sprite;
-            ScroolWithCapeImage4.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarPrimeiraFoto + 3].ToString(), typeof(Sprite)) as Sprite;
-            ScroolWithCapeImage5.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarPrimeiraFoto + 4].ToString(), typeof(Sprite)) as Sprite;
-            ScroolWithCapeImage6.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarPrimeiraFoto + 5].ToString(), typeof(Sprite)) as Sprite;
-            ScroolWithCapeImageCape.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarFotoCapa].ToString(), typeof(Sprite)) as Sprite;
+            ScroolWithCapeImage1.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarPrimeiraFoto], typeof(Sprite)) as Sprite;
+            ScroolWithCapeImage2.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarPrimeiraFoto + 1], typeof(Sprite)) as Sprite;
+            ScroolWithCapeImage3.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarPrimeiraFoto + 2], typeof(Sprite)) as Sprite;
+            ScroolWithCapeImage4.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarPrimeiraFoto + 3], typeof(Sprite)) as Sprite;
+            ScroolWithCapeImage5.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarPrimeiraFoto + 4], typeof(Sprite)) as Sprite;
+            ScroolWithCapeImage6.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarPrimeiraFoto + 5], typeof(Sprite)) as Sprite;
+            ScroolWithCapeImageCape.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarFotoCapa], typeof(Sprite)) as Sprite;
         }
 
         
@@ -196,25 +196,24 @@ public class CreateInfoMenu : MonoBehaviour
             TextoTituloHud.GetComponent<Text>().text = "Half Day Trails";
         }
 
-        LabelRoute.GetComponent<Text>().text = "Start/End: " + Tabela[LinhaAUsar, LugarStart].ToString() + "/" + Tabela[LinhaAUsar, LugarEnd].ToString();
-        LabelAltitude.GetComponent<Text>().text = "Altitude Min/Max: " + Tabela[LinhaAUsar, LugarAltitudeMinima].ToString() + "/" + Tabela[LinhaAUsar, LugarAltitudeMaxima].ToString();
+        LabelRoute.GetComponent<Text>().text = "Start/End: " + Tabela[LinhaAUsar, LugarStart] + "/" + Tabela[LinhaAUsar, LugarEnd];
+        LabelAltitude.GetComponent<Text>().text = "Altitude Min/Max: " + Tabela[LinhaAUsar, LugarAltitudeMinima] + "/" + Tabela[LinhaAUsar, LugarAltitudeMaxima];
 
         // The description panel takes its colour from the HUD background, so both stay the same
         // colour.
         DescricaoLevadasObjFundo.GetComponent<Image>().color = FundoDoHud.GetComponent<Image>().color;
         DescricaoLevadasTxt.GetComponent<Text>().text = Tabela[LinhaAUsar, LugarDiscricao1];
         // The map photo, not the cover, is placed in ImagemCapa.
-        Sprite Image2 = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarFotoDoMapa].ToString(), typeof(Sprite)) as Sprite;
-        ImagemCapa.GetComponent<Image>().sprite = Image2;
+        ImagemCapa.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarFotoDoMapa], typeof(Sprite)) as Sprite;
         TituloLevadas.GetComponent<Text>().text = Tabela[LinhaAUsar, LugarNome];
-        DistanciaObj.GetComponent<Text>().text = Tabela[LinhaAUsar, LugarDistancia].ToString();
-        DuracaoObj.GetComponent<Text>().text = Tabela[LinhaAUsar, LugarDuracao].ToString();
-        StartObj.GetComponent<Text>().text = Tabela[LinhaAUsar, LugarStart].ToString();
-        EndObj.GetComponent<Text>().text = Tabela[LinhaAUsar, LugarEnd].ToString();
-        MinObj.GetComponent<Text>().text = Tabela[LinhaAUsar, LugarAltitudeMinima].ToString();
-        MaxObj.GetComponent<Text>().text = Tabela[LinhaAUsar, LugarAltitudeMaxima].ToString();
+        DistanciaObj.GetComponent<Text>().text = Tabela[LinhaAUsar, LugarDistancia];
+        DuracaoObj.GetComponent<Text>().text = Tabela[LinhaAUsar, LugarDuracao];
+        StartObj.GetComponent<Text>().text = Tabela[LinhaAUsar, LugarStart];
+        EndObj.GetComponent<Text>().text = Tabela[LinhaAUsar, LugarEnd];
+        MinObj.GetComponent<Text>().text = Tabela[LinhaAUsar, LugarAltitudeMinima];
+        MaxObj.GetComponent<Text>().text = Tabela[LinhaAUsar, LugarAltitudeMaxima];
         //Dificuldade
-        if (Tabela[LinhaAUsar, LugarDificuldade].ToString() == "Easy")
+        if (Tabela[LinhaAUsar, LugarDificuldade] == "Easy")
         {
             // Black icons mark the difficulty: one for "Easy", two for "Intermediate" and three for
             // "Hard".
@@ -222,13 +221,13 @@ public class CreateInfoMenu : MonoBehaviour
             Montain2Obj.GetComponent<Image>().color = new Color32(255, 255, 255, 255);
             Montain3Obj.GetComponent<Image>().color = new Color32(0, 0, 0, 255);
         }
-        else if (Tabela[LinhaAUsar, LugarDificuldade].ToString() == "Intermediate")
+        else if (Tabela[LinhaAUsar, LugarDificuldade] == "Intermediate")
         {
             Montain1Obj.GetComponent<Image>().color = new Color32(255, 255, 255, 255);
             Montain2Obj.GetComponent<Image>().color = new Color32(0, 0, 0, 255);
             Montain3Obj.GetComponent<Image>().color = new Color32(0, 0, 0, 255);
         }
-        else if (Tabela[LinhaAUsar, LugarDificuldade].ToString() == "Hard")
+        else if (Tabela[LinhaAUsar, LugarDificuldade] == "Hard")
         {
             Montain1Obj.GetComponent<Image>().color = new Color32(0, 0, 0, 255);
             Montain2Obj.GetComponent<Image>().color = new Color32(0, 0, 0, 255);
@@ -277,26 +276,25 @@ public class CreateInfoMenu : MonoBehaviour
 
         DescricaoObjFundo.GetComponent<Image>().color = FundoDoHud.GetComponent<Image>().color;
         DescricaoObj.GetComponent<Text>().text = Tabela[LinhaAUsar, LugarDiscricao1];
-        Sprite Image2 = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarFotoDoMapa].ToString(), typeof(Sprite)) as Sprite;
-        ImagemCapa.GetComponent<Image>().sprite = Image2;
+        ImagemCapa.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[LinhaAUsar, LugarFotoDoMapa], typeof(Sprite)) as Sprite;
         TextoTituloHud.GetComponent<Text>().text = Tabela[LinhaAUsar, LugarNome];
         // Only full-day tours get a route colour, and it is picked by the exact tour name. An
         // unknown name falls back to the HUD background colour.
         if (PlayerPrefs.GetString("TabelaSelecionada") == "ToursFullDay")
         {
-            if (Tabela[LinhaAUsar, LugarNome].ToString() == "North Tour")
+            if (Tabela[LinhaAUsar, LugarNome] == "North Tour")
             {
                 CenaDoHud.GetComponent<Image>().color = new Color32(0, 111, 191, 255);
             }
-            else if (Tabela[LinhaAUsar, LugarNome].ToString() == "South Tour")
+            else if (Tabela[LinhaAUsar, LugarNome] == "South Tour")
             {
                 CenaDoHud.GetComponent<Image>().color = new Color32(220, 183, 2, 255);
             }
-            else if (Tabela[LinhaAUsar, LugarNome].ToString() == "East Tour")
+            else if (Tabela[LinhaAUsar, LugarNome] == "East Tour")
             {
                 CenaDoHud.GetComponent<Image>().color = new Color32(255, 0, 0, 255);
             }
-            else if (Tabela[LinhaAUsar, LugarNome].ToString() == "West Tour")
+            else if (Tabela[LinhaAUsar, LugarNome] == "West Tour")
             {
                 CenaDoHud.GetComponent<Image>().color = new Color32(220, 97, 0, 255);
             }

@@ -108,7 +108,7 @@ public class CreateScroll : MonoBehaviour
             if (PlayerPrefs.GetString("MenuPrincipal") == "Tours" || PlayerPrefs.GetString("MenuPrincipal") == "Day & Night")
             {
 
-                GameObject ButtomTour = (GameObject)Instantiate(Tour);
+                GameObject ButtomTour = Instantiate(Tour);
                 
                 if (AuxContador < AuxNumerosDeBotoes)
                 {
@@ -116,17 +116,17 @@ public class CreateScroll : MonoBehaviour
                     // card back to its data row.
                     ButtomTour.name = (AuxContador + 1).ToString();
 
-                    ButtomTour.transform.Find("Botao").transform.Find("Titulo").GetComponent<Text>().text = Tabela[AuxContador + 1, LugarNome].ToString();
+                    ButtomTour.transform.Find("Botao").transform.Find("Titulo").GetComponent<Text>().text = Tabela[AuxContador + 1, LugarNome];
 
                     // An empty photo cell shows NoSprite; a non-empty name with no matching sprite
                     // under Resources/Fotos leaves the image with no sprite.
-                    if(Tabela[AuxContador + 1, LugarFotoCapa].ToString() == string.Empty)
+                    if(Tabela[AuxContador + 1, LugarFotoCapa] == string.Empty)
                     {
                         ButtomTour.transform.Find("Capa").GetComponent<Image>().sprite = NoSprite;
                     }
                     else
                     {
-                        ButtomTour.transform.Find("Capa").GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[AuxContador + 1, LugarFotoCapa].ToString(), typeof(Sprite)) as Sprite;
+                        ButtomTour.transform.Find("Capa").GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[AuxContador + 1, LugarFotoCapa], typeof(Sprite)) as Sprite;
                     }
 
 
@@ -134,19 +134,19 @@ public class CreateScroll : MonoBehaviour
                     // exactly on column 0; names outside the four listed keep the prefab's colour.
                     if (PlayerPrefs.GetString("TabelaSelecionada") == "ToursFullDay")
                     {
-                        if(Tabela[AuxContador + 1, 0].ToString() == "North Tour")
+                        if(Tabela[AuxContador + 1, LugarNome] == "North Tour")
                         {
                             ButtomTour.transform.Find("RetalhoDireita").GetComponent<Image>().color = new Color32(0, 111, 191, 255);
                         }
-                        else if (Tabela[AuxContador + 1, 0].ToString() == "South Tour")
+                        else if (Tabela[AuxContador + 1, LugarNome] == "South Tour")
                         {
                             ButtomTour.transform.Find("RetalhoDireita").GetComponent<Image>().color = new Color32(220, 183, 2, 255);
                         }
-                        else if(Tabela[AuxContador + 1, 0].ToString() == "East Tour")
+                        else if(Tabela[AuxContador + 1, LugarNome] == "East Tour")
                         {
                             ButtomTour.transform.Find("RetalhoDireita").GetComponent<Image>().color = new Color32(255, 0, 0, 255);
                         }
-                        else if(Tabela[AuxContador + 1, 0].ToString() == "West Tour")
+                        else if(Tabela[AuxContador + 1, LugarNome] == "West Tour")
                         {
                             ButtomTour.transform.Find("RetalhoDireita").GetComponent<Image>().color = new Color32(220, 97, 0, 255);
                         }
@@ -167,42 +167,42 @@ public class CreateScroll : MonoBehaviour
             }
             else
             {
-                GameObject ButtomLevadas = (GameObject)Instantiate(Levadas);
+                GameObject ButtomLevadas = Instantiate(Levadas);
 
                 if (AuxContador < AuxNumerosDeBotoes)
                 {
                     ButtomLevadas.name = (AuxContador + 1).ToString();
 
-                    ButtomLevadas.transform.Find("Botao").transform.Find("Titulo").GetComponent<Text>().text = Tabela[AuxContador + 1, LugarNome].ToString();
+                    ButtomLevadas.transform.Find("Botao").transform.Find("Titulo").GetComponent<Text>().text = Tabela[AuxContador + 1, LugarNome];
 
-                    if (Tabela[AuxContador + 1, LugarFotoCapa].ToString() == string.Empty)
+                    if (Tabela[AuxContador + 1, LugarFotoCapa] == string.Empty)
                     {
                         ButtomLevadas.transform.Find("Capa").GetComponent<Image>().sprite = NoSprite;
                     }
                     else
                     {
-                        ButtomLevadas.transform.Find("Capa").GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[AuxContador + 1, LugarFotoCapa].ToString(), typeof(Sprite)) as Sprite;
+                        ButtomLevadas.transform.Find("Capa").GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[AuxContador + 1, LugarFotoCapa], typeof(Sprite)) as Sprite;
                     }
 
-                    ButtomLevadas.transform.Find("Botao").transform.Find("Distance").transform.Find("DistanceTxt").GetComponent<Text>().text = Tabela[AuxContador + 1, LugarDistancia].ToString();
+                    ButtomLevadas.transform.Find("Botao").transform.Find("Distance").transform.Find("DistanceTxt").GetComponent<Text>().text = Tabela[AuxContador + 1, LugarDistancia];
 
-                    ButtomLevadas.transform.Find("Botao").transform.Find("Duration").transform.Find("DurationTxt").GetComponent<Text>().text = Tabela[AuxContador + 1, LugarDuracao].ToString();
+                    ButtomLevadas.transform.Find("Botao").transform.Find("Duration").transform.Find("DurationTxt").GetComponent<Text>().text = Tabela[AuxContador + 1, LugarDuracao];
 
                     // Difficulty fills 1, 2 or 3 of the three markers black; any other text, empty
                     // included, leaves all three grey.
-                    if (Tabela[AuxContador + 1, LugarDificuldade].ToString() == "Easy")
+                    if (Tabela[AuxContador + 1, LugarDificuldade] == "Easy")
                     {
                         ButtomLevadas.transform.Find("Botao").transform.Find("Difficult").transform.Find("DifficultImage1").GetComponent<Image>().color = new Color32(0, 0, 0, 255);
                         ButtomLevadas.transform.Find("Botao").transform.Find("Difficult").transform.Find("DifficultImage2").GetComponent<Image>().color = new Color32(192, 192, 192, 255);
                         ButtomLevadas.transform.Find("Botao").transform.Find("Difficult").transform.Find("DifficultImage3").GetComponent<Image>().color = new Color32(192, 192, 192, 255);
                     }
-                    else if (Tabela[AuxContador + 1, LugarDificuldade].ToString() == "Intermediate")
+                    else if (Tabela[AuxContador + 1, LugarDificuldade] == "Intermediate")
                     {
                         ButtomLevadas.transform.Find("Botao").transform.Find("Difficult").transform.Find("DifficultImage1").GetComponent<Image>().color = new Color32(0, 0, 0, 255);
                         ButtomLevadas.transform.Find("Botao").transform.Find("Difficult").transform.Find("DifficultImage2").GetComponent<Image>().color = new Color32(0, 0, 0, 255);
                         ButtomLevadas.transform.Find("Botao").transform.Find("Difficult").transform.Find("DifficultImage3").GetComponent<Image>().color = new Color32(192, 192, 192, 255);
                     }
-                    else if (Tabela[AuxContador + 1, LugarDificuldade].ToString() == "Hard")
+                    else if (Tabela[AuxContador + 1, LugarDificuldade] == "Hard")
                     {
                         ButtomLevadas.transform.Find("Botao").transform.Find("Difficult").transform.Find("DifficultImage1").GetComponent<Image>().color = new Color32(0, 0, 0, 255);
                         ButtomLevadas.transform.Find("Botao").transform.Find("Difficult").transform.Find("DifficultImage2").GetComponent<Image>().color = new Color32(0, 0, 0, 255);

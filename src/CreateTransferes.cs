@@ -42,7 +42,7 @@ public class CreateTransferes : MonoBehaviour {
         SetTituloHud();
 
         // Cell [1, 2] holds the cover photo file name under Resources/Fotos.
-        ImagemCapa.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[1, 2].ToString(), typeof(Sprite)) as Sprite;
+        ImagemCapa.GetComponent<Image>().sprite = Resources.Load("Fotos/" + Tabela[1, 2], typeof(Sprite)) as Sprite;
 
         // Subtracting 4 skips the leading rows, so a 10-row table gives 6 routes; fewer than 4
         // rows makes the count negative.
@@ -80,16 +80,16 @@ public class CreateTransferes : MonoBehaviour {
         for (int AuxContador = 0; AuxContador < AuxNumerosDeBotoes; AuxContador += 1)
         {
 
-            GameObject Linha = (GameObject)Instantiate(LinhaObj);
+            GameObject Linha = Instantiate(LinhaObj);
                 
             if (AuxContador < AuxNumerosDeBotoes)
             {
                 Linha.name = (AuxContador + 1).ToString();
                 // Column 0 is the route, column 1 the price for 2 to 4 passengers and column 2 the
                 // price for 5 to 8.
-                Linha.transform.Find("Titulo").GetComponent<Text>().text = Tabela[AuxContador + 4, 0].ToString();
-                Linha.transform.Find("Passageiros2e4").GetComponent<Text>().text = Tabela[AuxContador + 4, 1].ToString();
-                Linha.transform.Find("Passageiros5e8").GetComponent<Text>().text = Tabela[AuxContador + 4, 2].ToString();
+                Linha.transform.Find("Titulo").GetComponent<Text>().text = Tabela[AuxContador + 4, 0];
+                Linha.transform.Find("Passageiros2e4").GetComponent<Text>().text = Tabela[AuxContador + 4, 1];
+                Linha.transform.Find("Passageiros5e8").GetComponent<Text>().text = Tabela[AuxContador + 4, 2];
 
             }
             else
@@ -137,7 +137,7 @@ public class CreateTransferes : MonoBehaviour {
         TextoTituloHud.GetComponent<Text>().text = "Transfers";
         // Cell [1, 1] holds the description text; the description panel copies the HUD background
         // colour to match it.
-        DescricaoTexto.GetComponent<Text>().text = Tabela[1, 1].ToString();
+        DescricaoTexto.GetComponent<Text>().text = Tabela[1, 1];
         DescricaoFundo.GetComponent<Image>().color = HudFundo.GetComponent<Image>().color;
     }
 
