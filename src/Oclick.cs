@@ -40,7 +40,7 @@ public class Oclick : MonoBehaviour {
 		if(SetResolution == false){
 			if (SceneManager.GetActiveScene ().name == "MainMenu") {
 				PlayerPrefs.SetString("MenuPrincipal","Main Menu");
-				ListaEcrans.Push(SceneManager.GetActiveScene ().name.ToString());
+				ListaEcrans.Push(SceneManager.GetActiveScene ().name);
 				// Push then Clear leaves the stack empty, so the session starts with no back
 				// history.
 				TheMainMenuManager.SetMenuMain();
@@ -181,12 +181,12 @@ public class Oclick : MonoBehaviour {
 						// pushing a duplicate entry.
 						if(SceneManager.GetActiveScene().name != "Transfers"){
 							TheMainMenuManager.SetMenuTransferes();
-							ListaEcrans.Push(SceneManager.GetActiveScene ().name.ToString());
+							ListaEcrans.Push(SceneManager.GetActiveScene ().name);
 							SceneManager.LoadScene ("Transfers");
 
 						}
 				} else if (NomeDoBotao == "ContatosHud") {
-					ListaEcrans.Push(SceneManager.GetActiveScene ().name.ToString());
+					ListaEcrans.Push(SceneManager.GetActiveScene ().name);
 					SceneManager.LoadScene ("Contactos");
 				} else if (NomeDoBotao == "ReturnHud") {
 				FuncaoReturn();
@@ -230,7 +230,7 @@ public class Oclick : MonoBehaviour {
 				// Layer-10 objects must be named with an integer; the name becomes
 				// "LinhaSelecionada" for InfoMenu, and a non-numeric name throws here.
 				PlayerPrefs.SetInt("LinhaSelecionada",int.Parse(NomeDoBotao));
-				ListaEcrans.Push(SceneManager.GetActiveScene ().name.ToString());
+				ListaEcrans.Push(SceneManager.GetActiveScene ().name);
 				SceneManager.LoadScene ("InfoMenu");
 				NomeDoBotao = string.Empty;
 				NumeroLayer=0;
@@ -250,7 +250,7 @@ public class Oclick : MonoBehaviour {
 		} else if(PlayerPrefs.GetString("MenuPrincipal") == "Day & Night"){
 			PlayerPrefs.SetString("TabelaSelecionada","SunsetESunrise");
 		}
-		ListaEcrans.Push(SceneManager.GetActiveScene ().name.ToString());
+		ListaEcrans.Push(SceneManager.GetActiveScene ().name);
 		SceneManager.LoadScene("ScroolMenu");
 	}
 
@@ -262,7 +262,7 @@ public class Oclick : MonoBehaviour {
 		} else if(PlayerPrefs.GetString("MenuPrincipal") == "Day & Night"){
 			PlayerPrefs.SetString("TabelaSelecionada","NoiteTipica");
 		}
-		ListaEcrans.Push(SceneManager.GetActiveScene ().name.ToString());
+		ListaEcrans.Push(SceneManager.GetActiveScene ().name);
 		SceneManager.LoadScene("ScroolMenu");
 	}
 
@@ -288,7 +288,7 @@ public class Oclick : MonoBehaviour {
 					TempoMensagemSair = 2.0f;
 					MensagemSairAux = Instantiate (MensagemSair);
 					MensagemSairAux.transform.SetParent (HudmanagerGame.transform, false);
-					MensagemSairAux.GetComponent<RectTransform> ().sizeDelta = new Vector2 (0f, 0f);
+					MensagemSairAux.GetComponent<RectTransform> ().sizeDelta = Vector2.zero;
 					MensagemSairAux.GetComponent<RectTransform> ().anchoredPosition = Vector2.zero;
 					MensagemSairAux.GetComponent<RectTransform> ().anchoredPosition = new Vector2 (0f, -125f);
 					OnetimeMensagemSair = true;
