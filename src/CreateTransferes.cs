@@ -35,7 +35,7 @@ public class CreateTransferes : MonoBehaviour {
     // Use this for initialization
     void Start()
     {
-        DatabaseTabela = Resources.Load(PlayerPrefs.GetString("TabelaSelecionada")) as DatabaseShape;
+        DatabaseTabela = Resources.Load("Transfers") as DatabaseShape;
 
         BaseDadosManager();
 

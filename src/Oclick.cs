@@ -176,7 +176,6 @@ public class Oclick : MonoBehaviour {
 				} else if (NomeDoBotao == "Trails") {
 						TheMainMenuManager.SetMenuTrails();
 				} else if (NomeDoBotao == "Transfers") {
-						PlayerPrefs.SetString("TabelaSelecionada","Transfers");
 						// Pressing Transfers inside the Transfers scene does nothing, which avoids
 						// pushing a duplicate entry.
 						if(SceneManager.GetActiveScene().name != "Transfers"){

@@ -186,6 +186,10 @@ public class PlayerTests {
 		Assert.DoesNotContain("MensagemSair", ecras[4]);
 		Assert.EndsWith("quit\n", saida);
 		Assert.Equal(5, ecras.Length);
+
+		string lista = Ecras(Player("tap Trails", "tap HalfDayColision", "tap Transfers", "back", "show"))[0];
+		Assert.Contains("text \"Half Day Trails\"", Linha(lista, "TextoHud"));
+		Assert.Contains("  1 at 0,-75\n    Capa at -380,0 sprite SaoLourencoCapa", lista);
 	}
 
 	[Fact]
